@@ -297,8 +297,8 @@ namespace LabelPrinting
             }
             try
             {
-                gora = Convert.ToInt32(tbLewy.Text);
-                lewo = Convert.ToInt32(tbGorny.Text);
+                gora = Convert.ToInt32(tbGorny.Text);
+                lewo = Convert.ToInt32(tbLewy.Text);
             }
             catch
             {
@@ -318,7 +318,7 @@ namespace LabelPrinting
                     nazwa = Regex.Replace(nazwa, "[^a-z]", "");
                     if (nazwa.Contains("online") && !nazwa.Contains("onlineready"))
                     {
-                        new Printer().DrukujMetke(duplikat ? Printer.PrintKind.DUPLIKAT : Printer.PrintKind.MATKA, tbSN.Text.Trim(), true, com, nrLinii, null, true, null);
+                        new Printer().DrukujMetke(duplikat ? Printer.PrintKind.Duplikat : Printer.PrintKind.KK, tbSN.Text.Trim(), true, com, nrLinii, null, true, null);
                     }
                     else
                     {

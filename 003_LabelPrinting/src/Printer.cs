@@ -91,7 +91,7 @@ namespace LabelPrinting
 
             try
             {
-                if (ean.Substring(0, 5) == "TELNELIX")
+                if (ean.StartsWith("TELNELIX"))
                 {
                    dt= kk.GetDTFromDB(String.Format("SELECT * FROM kk_wyroby WHERE tag = '{0}'", SqlText(ean))).Rows[0];
                 }
@@ -398,7 +398,7 @@ if(string.IsNullOrEmpty(modulFiskalnyzNjpg))
                             linie = String.Format(", linia={0} ", linia);
                         if (!Program.test)
                         {
-                            if (ean.Substring(0, 5) == "TELNELIX")
+                            if (ean.StartsWith("TELNELIX"))
                             {
                                 kk.SQLCmd(String.Format("UPDATE kk_wyroby SET data_prod='{0}', timestamp=now(), id_pracownika='{1}' {2} WHERE tag='{3}'", DateTime.Today, SqlText(Convert.ToString(Logowanie.user)), linie, SqlText(ean)));
 
@@ -444,7 +444,7 @@ if(string.IsNullOrEmpty(modulFiskalnyzNjpg))
                 if(string.IsNullOrEmpty(modulFiskalnyzNjpg))
                 if (!Program.test)
                     if (co == PrintKind.TZ)//znacznik na wszelki wypadek
-                        if (ean.Substring(0, 5) == "TELNELIX")
+                        if (ean.StartsWith("TELNELIX"))
                             kk.SQLCmd(String.Format("UPDATE kk_wyroby SET tz_timestamp=now(), tz_nazwisko='{0}' WHERE tag='{1}'",  SqlText(Convert.ToString(Logowanie.user)), SqlText(ean)));
                 // K2PayEnabled is static and is only ever set to true, so once set it stays on for
                 // every later label in this process.
