@@ -14,6 +14,9 @@ namespace LabelPrinting
     {
 
         public static string errMsg;
+        // Adresy serwerów: zmienne środowiskowe BAZA_SERWER i BAZA_XEON, domyślnie serwery produkcji.
+        static readonly string Serwer = Environment.GetEnvironmentVariable("BAZA_SERWER") ?? "10.0.0.9";
+        static readonly string SerwerXeon = Environment.GetEnvironmentVariable("BAZA_XEON") ?? "10.0.0.2";
         public bool OpenDB()
         {
             return OpenDB(GetConnectionStr(""));
@@ -183,7 +186,7 @@ namespace LabelPrinting
         public static string GetConnectionStr(string dbName)
         {
 
-                    return  $"Server=10.0.0.9;Port=5432;User Id=label_user;" +
+                    return  $"Server={Serwer};Port=5432;User Id=label_user;" +
                      $"Password=<password>;Database={dbName};pooling=false";
                 
 
@@ -192,7 +195,7 @@ namespace LabelPrinting
         public static string GetConnectionStrXeon(string dbName)
         {
 
-            return $"Server=10.0.0.2;Port=5432;User Id=label_user;" +
+            return $"Server={SerwerXeon};Port=5432;User Id=label_user;" +
              $"Password=<password>;Database={dbName}; CommandTimeout=600;pooling=false";
 
 

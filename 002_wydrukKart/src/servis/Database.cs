@@ -19,6 +19,9 @@ namespace servis
         private DateTime LastTimeErr = DateTime.Now;
 
         public static string errMsg;
+        // Adresy serwerów: zmienne środowiskowe BAZA_SERWER i BAZA_XEON, domyślnie serwery produkcji.
+        static readonly string Serwer = Environment.GetEnvironmentVariable("BAZA_SERWER") ?? "10.0.0.9";
+        static readonly string SerwerXeon = Environment.GetEnvironmentVariable("BAZA_XEON") ?? "10.0.0.2";
         
         public bool OpenDB()
         {
@@ -193,7 +196,7 @@ namespace servis
             if (!testowyPostgres)
             {
                 return String.Format("Server={0};Port={1};User Id={2};Password={3};Database={4};CommandTimeout=60;",
-                                      "10.0.0.9", "5432", "service_user", "<password>", dbName);
+                                      Serwer, "5432", "service_user", "<password>", dbName);
             }
             else
             {
@@ -201,13 +204,13 @@ namespace servis
                 // unchanged. This string has no CommandTimeout setting.
                 if (dbName == "serwis_nowy") dbName = "serwis_test";
                 return String.Format("Server={0};Port={1};User Id={2};Password={3};Database={4};",
-                                     "10.0.0.9", "5432", "service_user", "<password>", dbName);
+                                     Serwer, "5432", "service_user", "<password>", dbName);
             }
 
         }
         public static string GetConnectionStrXeon(string dbName)
         {
-            return String.Format("Server={0};Port={1};User Id={2};Password={3};Database={4}; CommandTimeout={5}", "10.0.0.2", "5432", "service_user", "<password>", dbName, "600");  // Ustawiamy dla Xeon timeout 600 sekund
+            return String.Format("Server={0};Port={1};User Id={2};Password={3};Database={4}; CommandTimeout={5}", SerwerXeon, "5432", "service_user", "<password>", dbName, "600");  // Ustawiamy dla Xeon timeout 600 sekund
         }
 
         public static StreamWriter LogWriter;
