@@ -51,6 +51,8 @@ namespace wydrukKart
         /// </summary>
         private int tMargin;
 
+        private const float mm = 72f / 25.4f;
+
         public print() : this(0) { }
 
         public print(int tMargin)
@@ -64,19 +66,21 @@ namespace wydrukKart
             pd.PrinterSettings.PrinterName = drukarka;
             pd.PrintPage += (s, e) =>
             {
+                // Rysowanie w punktach (1/72 cala), przeliczonych z milimetrów.
                 Graphics g = e.Graphics;
-                g.PageUnit = GraphicsUnit.Millimeter;
+                g.PageUnit = GraphicsUnit.Point;
                 foreach (TextCell t in r.TextCell)
                 {
                     float x = lMargin + lewo + t.cell.x;
                     float y = tMargin + gora + t.cell.y;
                     if (t.style == Style.Border)
-                        g.DrawRectangle(new Pen(Color.Black, 0.2f), x, y, t.cell.width, t.cell.height);
+                        g.DrawRectangle(Pens.Black, x * mm, y * mm, t.cell.width * mm, t.cell.height * mm);
                     // Tekst rysowany w punkcie, wyśrodkowany w pionie (i w poziomie dla Align.center).
                     SizeF rozmiar = g.MeasureString(t.text, t.font);
+                    float tx = x * mm;
                     if (t.align == Align.center)
-                        x += (t.cell.width - rozmiar.Width) / 2;
-                    g.DrawString(t.text, t.font, Brushes.Black, x, y + (t.cell.height - rozmiar.Height) / 2);
+                        tx += (t.cell.width * mm - rozmiar.Width) / 2;
+                    g.DrawString(t.text, t.font, Brushes.Black, tx, y * mm + (t.cell.height * mm - rozmiar.Height) / 2);
                 }
             };
             pd.Print();
