@@ -211,7 +211,8 @@ namespace LabelPrinting
         {
             // Waliduj writes the uwagi cells itself and sets this guard. Without it, validation
             // would mark every checked row with flaga = 1 as if the user had edited it.
-            if (walidacja) return;
+            // Mono raises this event again for the flag itself, even when its value stays 1.
+            if (walidacja || e.ColumnIndex == dg.Columns["flaga"].Index) return;
             try
             {
                 dg.Rows[e.RowIndex].Cells["flaga"].Value = 1;
