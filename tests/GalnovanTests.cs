@@ -1,0 +1,67 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using LabelPrinting;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The kit-assembly screen, driven through its own handlers.
+    /// </summary>
+    public class GalnovanTests : IDisposable
+    {
+        readonly Galnovan okno = new Galnovan { PrinterPort = 1 };
+
+        public GalnovanTests()
+        {
+            Logowanie.user = "777";
+            okno.Show();
+        }
+
+        public void Dispose()
+        {
+            okno.Close();
+        }
+
+        void Wpisz(string pole, string tekst)
+        {
+            Wspolne.Pole<TextBox>(okno, pole).Text = tekst;
+            Wspolne.Wywolaj(okno, pole + "_KeyDown", null, new KeyEventArgs(Keys.Return));
+        }
+
+        [Fact]
+        public void Komplet_drukuje_EAN_i_zapisuje_wyrob_z_podzespolami()
+        {
+            DataGridView dg = Wspolne.Pole<DataGridView>(okno, "dgKK");
+            Wpisz("tbZlecenie", "123456");
+            Assert.Equal(2, dg.Rows.Count);
+
+            Wpisz("tbSN", "ZS12:34");
+            Assert.Equal(new[] { Color.Empty, Color.FromArgb(50, 200, 50) }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
+            Thread.Sleep(1100);
+            byte[] wyslane = Wspolne.Wyslane(() => Wpisz("tbSN", "PL123456"));
+
+            Assert.Contains("AD,40,24,1,1,0,0,Komplet Galnovan\r\nBE,65,64,6,15,55,0,1,0000001770018\r\n", Wspolne.Tekst(wyslane));
+            Assert.Equal("PL123456|ZS12:34", Wspolne.Wartosc("produkcja", "SELECT string_agg(p.sn, '|' ORDER BY p.lp) FROM kk_podzespoly p " +
+                "JOIN kk_wyroby w ON w.id=p.id_kk_wyr WHERE w.sn='000001770018' AND w.id_pracownika='777'"));
+            Wspolne.Wywolaj(okno, "timer1_Tick", null, EventArgs.Empty);
+            Assert.All(dg.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("", r.Cells["sn"].Value));
+        }
+
+        [Fact]
+        public void SprawdzMaske_porownuje_znak_po_znaku()
+        {
+            TextBox tbSN = Wspolne.Pole<TextBox>(okno, "tbSN");
+            Func<string, string, bool> pasuje = (kod, maska) => { tbSN.Text = kod; return (bool)Wspolne.Wywolaj(okno, "SprawdzMaske", maska); };
+
+            Assert.True(pasuje(" AB1- ", "AB__"));
+            Assert.False(pasuje("AB1", "AB__"));
+            Assert.False(pasuje("AB1.", "AB__"));
+            Assert.False(pasuje("AC12", "AB__"));
+            Assert.False(pasuje("AB1-2", "AB1:2"));
+        }
+    }
+}
