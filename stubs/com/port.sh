@@ -7,4 +7,4 @@ set -e
 KATALOG=$1; PORT=${2:-COM1}
 gcc -shared -fPIC -o "$KATALOG/shim.so" "$(dirname "$0")/shim.c" -ldl
 cd "$KATALOG"
-pgrep -f "link=$PORT," >/dev/null || { socat -u pty,raw,echo=0,link=$PORT OPEN:$PORT.bin,creat,append >/dev/null 2>&1 & }
+[ -e "$PORT" ] || { socat -u pty,raw,echo=0,link=$PORT OPEN:$PORT.bin,creat,append >/dev/null 2>&1 & }
