@@ -38,7 +38,7 @@ namespace sql
             DataRow r = dt.Rows[0];
             if (dt.Rows.Count > 1 && wybor)
             {
-                wydrukKart.Zatwierdzenia z = new wydrukKart.Zatwierdzenia(dt);
+                wydrukKart.Zatwierdzenia z = new wydrukKart.Zatwierdzenia(dt.DefaultView.ToTable(false, "zatwierdzenie", "nazwa", "data_zatw", "pid"));
                 z.ShowDialog();
                 if (!z.ok) return null;
                 r = dt.Select("pid=" + z.id_zatw)[0];
