@@ -24,21 +24,15 @@ namespace Tests
             okno.Close();
         }
 
-        void Wpisz(string pole, string tekst)
-        {
-            Wspolne.Pole<TextBox>(okno, pole).Text = tekst;
-            Wspolne.Wywolaj(okno, pole + "_KeyDown", null, new KeyEventArgs(Keys.Return));
-        }
-
         [Fact]
         public void Zestaw_bez_ladowarki_drukuje_EAN_300dpi_i_zapisuje_palete()
         {
             Wspolne.Pole<CheckBox>(okno, "cb600dpi").Checked = false;
-            Wpisz("tbZlecenie", "ZL300");
-            Wpisz("tbIndeks", "AKU0000000002");
+            Wspolne.Wpisz(okno, "tbZlecenie", "ZL300");
+            Wspolne.Wpisz(okno, "tbIndeks", "AKU0000000002");
             Assert.Equal("88002", Wspolne.Pole<TextBox>(okno, "tbKod").Text);
 
-            byte[] wyslane = Wspolne.Wyslane(() => Wpisz("tbAkuSN", "AKU-SN-0002"));
+            byte[] wyslane = Wspolne.Wyslane(() => Wspolne.Wpisz(okno, "tbAkuSN", "AKU-SN-0002"));
 
             Assert.StartsWith("^Q7,2\r\n^W30\r\n^H8\r\n", Wspolne.Tekst(wyslane));
             Assert.Contains("BE,26,35,3,8,27,0,1,0000200880020\r\n", Wspolne.Tekst(wyslane));
@@ -51,11 +45,11 @@ namespace Tests
         public void Zestaw_z_ladowarka_drukuje_600dpi_i_pamieta_wybor()
         {
             Wspolne.Pole<CheckBox>(okno, "cb600dpi").Checked = true;
-            Wpisz("tbZlecenie", "ZL600");
-            Wpisz("tbIndeks", "AKU0000000001");
-            Wpisz("tbAkuSN", "AKU-SN-0001");
+            Wspolne.Wpisz(okno, "tbZlecenie", "ZL600");
+            Wspolne.Wpisz(okno, "tbIndeks", "AKU0000000001");
+            Wspolne.Wpisz(okno, "tbAkuSN", "AKU-SN-0001");
 
-            byte[] wyslane = Wspolne.Wyslane(() => Wpisz("tbLadSN", "123-1234567-ABCDEFGHIJ-123"));
+            byte[] wyslane = Wspolne.Wyslane(() => Wspolne.Wpisz(okno, "tbLadSN", "123-1234567-ABCDEFGHIJ-123"));
 
             Assert.Contains("^H19\r\n", Wspolne.Tekst(wyslane));
             Assert.Contains("BE,65,64,6,15,55,0,1,0000100880014\r\n", Wspolne.Tekst(wyslane));

@@ -26,23 +26,17 @@ namespace Tests
             okno.Close();
         }
 
-        void Wpisz(string pole, string tekst)
-        {
-            Wspolne.Pole<TextBox>(okno, pole).Text = tekst;
-            Wspolne.Wywolaj(okno, pole + "_KeyDown", null, new KeyEventArgs(Keys.Return));
-        }
-
         [Fact]
         public void Komplet_drukuje_EAN_i_zapisuje_wyrob_z_podzespolami()
         {
             DataGridView dg = Wspolne.Pole<DataGridView>(okno, "dgKK");
-            Wpisz("tbZlecenie", "123456");
+            Wspolne.Wpisz(okno, "tbZlecenie", "123456");
             Assert.Equal(2, dg.Rows.Count);
 
-            Wpisz("tbSN", "ZS12:34");
+            Wspolne.Wpisz(okno, "tbSN", "ZS12:34");
             Assert.Equal(new[] { Color.Empty, Color.FromArgb(50, 200, 50) }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
             Thread.Sleep(1100);
-            byte[] wyslane = Wspolne.Wyslane(() => Wpisz("tbSN", "PL123456"));
+            byte[] wyslane = Wspolne.Wyslane(() => Wspolne.Wpisz(okno, "tbSN", "PL123456"));
 
             Assert.Contains("AD,40,24,1,1,0,0,Komplet Galnovan\r\nBE,65,64,6,15,55,0,1,0000001770018\r\n", Wspolne.Tekst(wyslane));
             Assert.Equal("PL123456|ZS12:34", Wspolne.Wartosc("produkcja", "SELECT string_agg(p.sn, '|' ORDER BY p.lp) FROM kk_podzespoly p " +

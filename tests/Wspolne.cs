@@ -57,6 +57,15 @@ namespace Tests
             return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
+        /// <summary>
+        /// Types into a field and presses Enter, as a scanner does.
+        /// </summary>
+        public static void Wpisz(object okno, string pole, string tekst)
+        {
+            Pole<System.Windows.Forms.TextBox>(okno, pole).Text = tekst;
+            Wywolaj(okno, pole + "_KeyDown", null, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Return));
+        }
+
         public static object Wywolaj(object o, string nazwa, params object[] argumenty)
         {
             return o.GetType().GetMethod(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, argumenty);
