@@ -16,7 +16,7 @@ if [ -z "$DISPLAY" ]; then
 fi
 cd praca
 case "$1" in
-    uploader) cp ../001_uploader/bin/Release/net48/uploader.exe . ; EXE=uploader.exe ;;
+    uploader) cp ../001_uploader/bin/Release/net48/uploader.exe . ; EXE=uploader.exe; export MONO_PATH=$PWD ;;
     wydrukkkitz) EXE=../003_LabelPrinting/bin/Release/net48/wydrukkkitz.exe ;;
     *) echo "./start.sh uploader|wydrukkkitz [argument]"; exit 2 ;;
 esac
