@@ -50,5 +50,28 @@ namespace Tests
             Assert.Contains("Newtonsoft.Json.dll", lista);
             foreach (string plik in lista) Assert.True(File.Exists(Path.Combine(Application.StartupPath, plik)), plik);
         }
+
+        [Fact]
+        public void Nieudane_pobieranie_zostawia_program_do_przywrocenia_z_kopii()
+        {
+            // The update server's lista (scripts/uslugi.sh lays it out) names a file it doesn't hold.
+            string listaFtp = "/srv/ftp-produkcja/produkcja/lista";
+            string[] przed = File.ReadAllLines(listaFtp);
+            File.Copy(Exe, Exe + ".kopia", true);
+            File.AppendAllText(listaFtp, "brak.dll\n");
+            try
+            {
+                File.Delete(Exe);
+                new uploader.FtpUpdater().Dowload();
+
+                // Without wydrukkkitz.exe uploader's Main puts wydrukkkitz.bak back and says so.
+                Assert.False(File.Exists(Exe));
+            }
+            finally
+            {
+                File.WriteAllLines(listaFtp, przed);
+                File.Copy(Exe + ".kopia", Exe, true);
+            }
+        }
     }
 }

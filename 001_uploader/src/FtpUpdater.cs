@@ -76,50 +76,60 @@ namespace uploader
 
         public void Dowload()
         {
-            WebClient tt = new WebClient();
-            tt.Credentials = new NetworkCredential("ftp", "ftp");
-            tt.DownloadFile("ftp://ftp.updates.example/produkcja/wydrukkkitz.exe", Application.StartupPath + "\\wydrukkkitz.$$$");
-            System.Threading.Thread.Sleep(500);
+            // Any failure ends the update without wydrukkkitz.exe, so Main restores it from
+            // wydrukkkitz.bak and tells the user.
             try
             {
-                File.Move(Application.StartupPath + "\\wydrukkkitz.$$$", Application.StartupPath + "\\wydrukkkitz.exe");
-            }
-            catch
-            {
-                
-            
-            }
-
-            tt.DownloadFile("ftp://ftp.updates.example/produkcja/lista", Application.StartupPath + "\\lista.$$$");
-            try
-            {
-                File.Delete (Application.StartupPath + "\\lista");
-                File.Move(Application.StartupPath + "\\lista.$$$", Application.StartupPath + "\\lista");
-            }
-            catch
-            {
-
-            }
-
-            string[] lis = File.ReadAllLines(Application.StartupPath + "\\lista");
-            foreach (string ss in lis) {
-                if (!InStartupFolder(Application.StartupPath + string.Format("\\{0}", ss)) || !InStartupFolder(Application.StartupPath + string.Format("\\{0}.$$$", ss)))
-                {
-                    continue;
-                }
-                tt.DownloadFile(string.Format("ftp://ftp.updates.example/produkcja/{0}", ss), Application.StartupPath + string.Format("\\{0}.$$$", ss));
+                WebClient tt = new WebClient();
+                tt.Credentials = new NetworkCredential("ftp", "ftp");
+                tt.DownloadFile("ftp://ftp.updates.example/produkcja/wydrukkkitz.exe", Application.StartupPath + "\\wydrukkkitz.$$$");
+                System.Threading.Thread.Sleep(500);
                 try
                 {
-                    File.Delete(Application.StartupPath + string.Format("\\{0}", ss));
-                    File.Move(Application.StartupPath + string.Format("\\{0}.$$$", ss), Application.StartupPath + string.Format("\\{0}", ss));
+                    File.Move(Application.StartupPath + "\\wydrukkkitz.$$$", Application.StartupPath + "\\wydrukkkitz.exe");
                 }
                 catch
                 {
-
+                
+            
                 }
+
+                tt.DownloadFile("ftp://ftp.updates.example/produkcja/lista", Application.StartupPath + "\\lista.$$$");
+                try
+                {
+                    File.Delete (Application.StartupPath + "\\lista");
+                    File.Move(Application.StartupPath + "\\lista.$$$", Application.StartupPath + "\\lista");
+                }
+                catch
+                {
+                    // A file that can't be replaced fails the whole update, as the catch below does.
+                    throw;
+                }
+
+                string[] lis = File.ReadAllLines(Application.StartupPath + "\\lista");
+                foreach (string ss in lis) {
+                    if (!InStartupFolder(Application.StartupPath + string.Format("\\{0}", ss)) || !InStartupFolder(Application.StartupPath + string.Format("\\{0}.$$$", ss)))
+                    {
+                        continue;
+                    }
+                    tt.DownloadFile(string.Format("ftp://ftp.updates.example/produkcja/{0}", ss), Application.StartupPath + string.Format("\\{0}.$$$", ss));
+                    try
+                    {
+                        File.Delete(Application.StartupPath + string.Format("\\{0}", ss));
+                        File.Move(Application.StartupPath + string.Format("\\{0}.$$$", ss), Application.StartupPath + string.Format("\\{0}", ss));
+                    }
+                    catch
+                    {
+                        throw;
+                    }
+                }
+        
+        
             }
-        
-        
+            catch
+            {
+                File.Delete(Application.StartupPath + "\\wydrukkkitz.exe");
+            }
         }
 
         private static bool InStartupFolder(string path)
@@ -159,15 +169,16 @@ namespace uploader
             StringWriter myStringWriter = new StringWriter();
 
 
-            FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse();
-            Stream responseStream = response.GetResponseStream();
+            using (FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse())
+            using (Stream responseStream = response.GetResponseStream())
+            {
+                int data;
+                while ((data = responseStream.ReadByte()) != -1)
+                    lstDirectory += Convert.ToChar(data);
 
-            int data;
-            while ((data = responseStream.ReadByte()) != -1)
-                lstDirectory += Convert.ToChar(data);
-
-            responseStream.Close();
-            response.Close();
+                responseStream.Close();
+                response.Close();
+            }
             string[] directoryList = { "\r\n" };
 
             string[] lstDirectoryArray = lstDirectory.Split(directoryList, StringSplitOptions.RemoveEmptyEntries);
