@@ -16,7 +16,7 @@ namespace Tests
             try
             {
                 Assert.Equal(-1, db.SQLCmd("INSERT INTO kasy (sn) VALUES ('ABCDEF543211')"));
-                Assert.Equal(0, db.SQLCmd("UPDATE brak_tabeli SET x=1"));
+                Assert.Equal(-1, db.SQLCmd("UPDATE brak_tabeli SET x=1"));
                 Assert.Null(db.GetValueSQL("SELECT x FROM brak_tabeli"));
                 Assert.True(db.SqlExist("SELECT count(*) FROM kasy"));
                 Assert.False(db.SqlExist("SELECT count(*) FROM kasy WHERE sn='brak'"));

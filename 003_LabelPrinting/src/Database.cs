@@ -17,6 +17,8 @@ namespace LabelPrinting
         // Adresy serwerów: zmienne środowiskowe BAZA_SERWER i BAZA_XEON, domyślnie serwery produkcji.
         static readonly string Serwer = Environment.GetEnvironmentVariable("BAZA_SERWER") ?? "10.0.0.9";
         static readonly string SerwerXeon = Environment.GetEnvironmentVariable("BAZA_XEON") ?? "10.0.0.2";
+        // Hasło konta label_user: zmienna środowiskowa BAZA_HASLO_METKI, domyślnie dotychczasowe.
+        static readonly string Haslo = Environment.GetEnvironmentVariable("BAZA_HASLO_METKI") ?? "<password>";
         public bool OpenDB()
         {
             return OpenDB(GetConnectionStr(""));
@@ -55,7 +57,7 @@ namespace LabelPrinting
             }
             catch (Exception error)
             {
-                // A duplicate key returns -1, distinct from 0 for other failures and from a real
+                // A duplicate key returns -1, as every other failure does, never a real
                 // affected-row count.
                 if(error.Message.ToLower().Contains("duplicate key"))
                     return -1;
@@ -73,9 +75,10 @@ namespace LabelPrinting
                     }
                     goto retryCmd;
                 }
-                // Any other failure, or a second connection failure, returns 0, the same as a
-                // command that touched no rows.
-                return 0;
+                // Any other failure, or a second connection failure, returns -1 and keeps its
+                // message in errMsg.
+                errMsg = error.Message;
+                return -1;
             }
         }
         public object GetValueSQL(string Command)
@@ -187,7 +190,7 @@ namespace LabelPrinting
         {
 
                     return  $"Server={Serwer};Port=5432;User Id=label_user;" +
-                     $"Password=<password>;Database={dbName};pooling=false";
+                     $"Password={Haslo};Database={dbName};pooling=false";
                 
 
         }
@@ -196,7 +199,7 @@ namespace LabelPrinting
         {
 
             return $"Server={SerwerXeon};Port=5432;User Id=label_user;" +
-             $"Password=<password>;Database={dbName}; CommandTimeout=600;pooling=false";
+             $"Password={Haslo};Database={dbName}; CommandTimeout=600;pooling=false";
 
 
         }

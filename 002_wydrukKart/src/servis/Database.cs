@@ -8,7 +8,7 @@ namespace servis
     /// <summary>
     /// Each instance holds one PostgreSQL connection, and OpenDB must run before any query. Every
     /// query method reconnects and retries once when the error mentions a broken or unopened
-    /// connection. Other errors are logged and returned as values, not thrown.
+    /// connection. Other errors are logged and returned as values (-1, null), not thrown.
     /// </summary>
     public class Database
     {
@@ -22,6 +22,8 @@ namespace servis
         // Adresy serwerów: zmienne środowiskowe BAZA_SERWER i BAZA_XEON, domyślnie serwery produkcji.
         static readonly string Serwer = Environment.GetEnvironmentVariable("BAZA_SERWER") ?? "10.0.0.9";
         static readonly string SerwerXeon = Environment.GetEnvironmentVariable("BAZA_XEON") ?? "10.0.0.2";
+        // Hasło konta service_user: zmienna środowiskowa BAZA_HASLO_SERWIS, domyślnie dotychczasowe.
+        static readonly string Haslo = Environment.GetEnvironmentVariable("BAZA_HASLO_SERWIS") ?? "<password>";
         
         public bool OpenDB()
         {
@@ -66,8 +68,8 @@ namespace servis
                 }
                 catch (Exception er)
                 {
-                    // A duplicate key returns -1 without a log entry. Other failures return 0, the
-                    // same value as a statement that changed no rows.
+                    // A duplicate key returns -1 without a log entry. Other failures are logged and
+                    // return -1 too, so they never read as a statement that changed no rows.
                     if (er.Message.ToLower().Contains("duplicate key"))
                     {
                         return -1;
@@ -83,7 +85,7 @@ namespace servis
                             continue;
                         }
                     WriteLog("(SQLCmd) - Błąd polecenia SQL: " + Command + " (" + er.Message + "), " + Command, ConnectionToDB.Database);
-                    return 0;
+                    return -1;
                 }
             }
         }
@@ -196,7 +198,7 @@ namespace servis
             if (!testowyPostgres)
             {
                 return String.Format("Server={0};Port={1};User Id={2};Password={3};Database={4};CommandTimeout=60;",
-                                      Serwer, "5432", "service_user", "<password>", dbName);
+                                      Serwer, "5432", "service_user", Haslo, dbName);
             }
             else
             {
@@ -204,13 +206,13 @@ namespace servis
                 // unchanged. This string has no CommandTimeout setting.
                 if (dbName == "serwis_nowy") dbName = "serwis_test";
                 return String.Format("Server={0};Port={1};User Id={2};Password={3};Database={4};",
-                                     Serwer, "5432", "service_user", "<password>", dbName);
+                                     Serwer, "5432", "service_user", Haslo, dbName);
             }
 
         }
         public static string GetConnectionStrXeon(string dbName)
         {
-            return String.Format("Server={0};Port={1};User Id={2};Password={3};Database={4}; CommandTimeout={5}", SerwerXeon, "5432", "service_user", "<password>", dbName, "600");  // Ustawiamy dla Xeon timeout 600 sekund
+            return String.Format("Server={0};Port={1};User Id={2};Password={3};Database={4}; CommandTimeout={5}", SerwerXeon, "5432", "service_user", Haslo, dbName, "600");  // Ustawiamy dla Xeon timeout 600 sekund
         }
 
         public static StreamWriter LogWriter;
