@@ -84,6 +84,8 @@ namespace wydrukKart
                 }
             };
             pd.Print();
+            // Czcionki stron są potrzebne tylko do wydruku.
+            foreach (TextCell t in r.TextCell) t.font.Dispose();
         }
     }
 }
