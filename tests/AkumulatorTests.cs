@@ -42,6 +42,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Bez_wydruku_akumulator_nie_jest_zapisany()
+        {
+            const string zapisany = "SELECT concat_ws('|', sn_zespolu, indeks_zespolu) FROM palety_sn WHERE sn='AKU-SN-0002'";
+            object przed = Wspolne.Wartosc("produkcja", zapisany);
+            Wspolne.Wpisz(okno, "tbZlecenie", "ZL300");
+            Wspolne.Wpisz(okno, "tbIndeks", "AKU0000000002");
+            // The material number changed without Enter to one that SAP doesn't know.
+            Wspolne.Pole<TextBox>(okno, "tbIndeks").Text = "AKU0000000099";
+
+            Assert.Equal(new[] { "Nie ma takiego numeru materiału w SAP!" }, Wspolne.Komunikaty(() => Wspolne.Wpisz(okno, "tbAkuSN", "AKU-SN-0002")));
+            Assert.Equal(przed, Wspolne.Wartosc("produkcja", zapisany));
+        }
+
+        [Fact]
         public void Zestaw_z_ladowarka_drukuje_600dpi_i_pamieta_wybor()
         {
             Wspolne.Pole<CheckBox>(okno, "cb600dpi").Checked = true;

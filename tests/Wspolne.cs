@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Npgsql;
 using Xunit;
 
@@ -64,6 +67,34 @@ namespace Tests
         {
             Pole<System.Windows.Forms.TextBox>(okno, pole).Text = tekst;
             Wywolaj(okno, pole + "_KeyDown", null, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Return));
+        }
+
+        /// <summary>
+        /// The texts of the message boxes that akcja shows, each closed as soon as it appears
+        /// (Mono's message box is a form that keeps its text in msgbox_text).
+        /// </summary>
+        public static List<string> Komunikaty(Action akcja)
+        {
+            List<string> teksty = new List<string>();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    teksty.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    f.Close();
+                }
+            };
+            t.Start();
+            try
+            {
+                akcja();
+            }
+            finally
+            {
+                t.Dispose();
+            }
+            return teksty;
         }
 
         public static object Wywolaj(object o, string nazwa, params object[] argumenty)

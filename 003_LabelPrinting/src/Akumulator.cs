@@ -89,8 +89,7 @@ namespace LabelPrinting
                 }
                 else
                 {
-                    Drukuj();
-                    ZapiszDB();
+                    if (Drukuj()) ZapiszDB();
                     tbAkuSN.Text = "";
                 }
             }
@@ -121,8 +120,7 @@ namespace LabelPrinting
                 }
                 else
                 {
-                    Drukuj();
-                    ZapiszDB();
+                    if (Drukuj()) ZapiszDB();
                     tbAkuSN.Focus();
                     tbAkuSN.Text = tbLadSN.Text = "";
 
@@ -150,22 +148,38 @@ namespace LabelPrinting
             File.WriteAllLines("aku_konfig.txt", aku_konfig);
         }
 
-        private void Drukuj()
+        /// <summary>
+        /// False when nothing was printed: the battery record is then left as it is.
+        /// </summary>
+        private bool Drukuj()
         {
-            if (!CzyJestAku()) return;
+            if (!CzyJestAku()) return false;
 
             DataRow wyr = CzyJestIndeks();
-            if (wyr == null) return;
+            if (wyr == null) return false;
 
             string sn = "";
-            DataRow r = db1.GetDTFromDB(string.Format("SELECT * FROM konfig_aku WHERE indeks='{0}'", Escape(tbIndeks.Text))).Rows[0];
+            DataTable konfig = db1.GetDTFromDB(string.Format("SELECT * FROM konfig_aku WHERE indeks='{0}'", Escape(tbIndeks.Text)));
+            if (konfig == null || konfig.Rows.Count == 0)
+            {
+                MessageBox.Show("Brak definicji zespołu akumulatora!\n\nZdefiniuj go w Intranecie/SharePoint - Produkcja/Akumulatory/Konfig");
+                return false;
+            }
+            DataRow r = konfig.Rows[0];
 
             int lastPrefix = 0;
 
             try
             {
                 if (!(bool)r["wystartowal"]) throw new Exception();
-                DataRow temp = db1.GetDTFromDB(string.Format("SELECT * FROM sn_start_prefiks WHERE kod_wyrobu = {0}", wyr["kod_wyr"])).Rows[0];
+                // A failed read is no reason to start the numbers again: nothing is printed.
+                DataTable prefiksy = db1.GetDTFromDB(string.Format("SELECT * FROM sn_start_prefiks WHERE kod_wyrobu = {0}", wyr["kod_wyr"]));
+                if (prefiksy == null)
+                {
+                    MessageBox.Show("Błąd odczytu ostatniego SN: " + Database.errMsg);
+                    return false;
+                }
+                DataRow temp = prefiksy.Rows[0];
                 lastPrefix = (int)temp["ostatni_prefiks"];
             }
             catch
@@ -180,7 +194,7 @@ namespace LabelPrinting
                 }catch
                 {
                     MessageBox.Show("Zdefiniuj startowy SN w Intranecie/SharePoint - Produkcja/Akumulatory/Konfig");
-                    return;
+                    return false;
                 }
             }
 
@@ -199,7 +213,8 @@ namespace LabelPrinting
 
             if (string.IsNullOrEmpty(nazwa)) nazwa = wyr["nazwa"].ToString();
 
-            int nazwaWidth = TextRenderer.MeasureText(nazwa, new Font("arial", 12)).Width;
+            int nazwaWidth;
+            using (Font czcionka = new Font("arial", 12)) nazwaWidth = TextRenderer.MeasureText(nazwa, czcionka).Width;
 
             string etykieta = "";
 
@@ -249,16 +264,18 @@ string.Format("BE,65,64,6,15,55,0,1,{0}\r\n",sn)+"E\r\n\r\n";
             }
 
             new Printer().SendCommand(etykieta, ComPort);
+            return true;
         }
 
         private void ZapiszDB()
         {
             if (id > 0)
             {
-                db1.SQLCmd(string.Format("UPDATE palety_sn SET sn_zespolu='{0}',sn_ladowarki='{1}',nr_zlecenia_sap='{2}', ", snZespolu, Escape(tbLadSN.Text.Trim()), Escape(tbZlecenie.Text.Trim())) +
+                if (db1.SQLCmd(string.Format("UPDATE palety_sn SET sn_zespolu='{0}',sn_ladowarki='{1}',nr_zlecenia_sap='{2}', ", snZespolu, Escape(tbLadSN.Text.Trim()), Escape(tbZlecenie.Text.Trim())) +
                     string.Format("indeks_zespolu='{0}',data_produkcji='{1}', nr_uzytkownika='{2}' ", Escape(tbIndeks.Text.Trim()), DateTime.Today.ToShortDateString(), Logowanie.user) +
                     string.Format("WHERE id={0}",id)
-                    );
+                    ) < 0)
+                    MessageBox.Show("Nie zapisano akumulatora w bazie!\n\n" + Database.errMsg);
 
                 db1.EndTransaction();
                 id = 0;
