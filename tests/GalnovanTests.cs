@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
@@ -43,6 +44,18 @@ namespace Tests
                 "JOIN kk_wyroby w ON w.id=p.id_kk_wyr WHERE w.sn='000001770018' AND w.id_pracownika='777'"));
             Wspolne.Wywolaj(okno, "timer1_Tick", null, EventArgs.Empty);
             Assert.All(dg.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("", r.Cells["sn"].Value));
+        }
+
+        [Fact]
+        public void Odrzucony_podzespol_cofa_zapis_i_mowi_o_tym()
+        {
+            // The template of order 654321 has a component without a station, which kk_podzespoly refuses.
+            Wspolne.Wpisz(okno, "tbZlecenie", "654321");
+
+            List<string> komunikaty = Wspolne.Komunikaty(() => Wspolne.Wpisz(okno, "tbSN", "PL654321"));
+
+            Assert.StartsWith("Nie zapisano kompletu w bazie!", Assert.Single(komunikaty));
+            Assert.Equal(0L, Wspolne.Wartosc("produkcja", "SELECT count(*) FROM kk_wyroby WHERE kod_wyr=77002"));
         }
 
         [Fact]

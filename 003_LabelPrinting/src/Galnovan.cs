@@ -151,7 +151,14 @@ namespace LabelPrinting
                         var prefiks = 0;
                         try
                         {
-                            var dr = db.GetDTFromDB(string.Format("SELECT * FROM sn_start_prefiks WHERE kod_wyrobu = '{0}'", Esc(tbKod.Text))).Rows[0];
+                            // A failed read is no reason to start the numbers again: nothing is printed.
+                            var prefiksy = db.GetDTFromDB(string.Format("SELECT * FROM sn_start_prefiks WHERE kod_wyrobu = '{0}'", Esc(tbKod.Text)));
+                            if (prefiksy == null)
+                            {
+                                MessageBox.Show("Błąd odczytu ostatniego SN: " + Database.errMsg);
+                                return;
+                            }
+                            var dr = prefiksy.Rows[0];
                             prefiks = ((int)dr["ostatni_prefiks"]);
                         }
                         catch
@@ -201,8 +208,8 @@ namespace LabelPrinting
                         Printer d = new Printer();
                         d.SendCommand(komenda, PrinterPort);
 
-                        // Printing happens before the save, so a label exists even if Zapisz
-                        // throws.
+                        // Printing happens before the save, so a label exists even if the save
+                        // fails.
                         Zapisz(EAN);
 
                         // In auto-print mode the reset is left to timer1, so the completed grid
@@ -235,16 +242,25 @@ namespace LabelPrinting
         private void Zapisz(string sn)
         {
             // The product row and one component row per grid row are written in one transaction.
-            // kkid comes from RETURNING id.
+            // kkid comes from RETURNING id. A failed insert rolls it all back and is shown.
             db.BeginTransaction();
-            // Saves the EAN without its first character.
-            int kkid = (int)db.GetValueSQL("INSERT INTO kk_wyroby (id_zlec,matnr,kod_wyr,nazwa_wyr,typ_urz,sn,id_pracownika,data_prod,sn_w_sap,linia) VALUES(" +
-                string.Format("'{0}','{1}','{2}','{3}',{4},'{5}','{6}','{7}',", Esc(drZlec["id"]), Esc(drZlec["matnr"]), Esc(tbKod.Text), Esc(tbNazwa.Text), 0, Esc(sn.Substring(1)), Esc(Logowanie.user), Esc(DateTime.Today.ToShortDateString())) + "'N',0) RETURNING id");
-            foreach (DataGridViewRow dr in dgKK.Rows)
-                db.SQLCmd("INSERT INTO kk_podzespoly (id_kk_wyr,kod,nazwa,sn,wersja,lp,id_kpl_pod,id_pracownika,id_st, timestamp) " + 
-                string.Format("VALUES({0},'{1}','{2}','{3}','{4}',", kkid, Esc(dr.Cells["kod"].Value), Esc(dr.Cells["nazwa"].Value), Esc(dr.Cells["sn"].Value), Esc(dr.Cells["wersja"].Value)) + 
-                string.Format("'{0}','{1}','{2}','{3}','{4}')", Esc(dr.Cells["lp"].Value), Esc(dr.Cells["id"].Value), Esc(Logowanie.user), Esc(dr.Cells["id_st"].Value), Esc(DateTime.Now.ToString())));
-            db.EndTransaction();
+            try
+            {
+                // Saves the EAN without its first character.
+                int kkid = (int)db.GetValueSQL("INSERT INTO kk_wyroby (id_zlec,matnr,kod_wyr,nazwa_wyr,typ_urz,sn,id_pracownika,data_prod,sn_w_sap,linia) VALUES(" +
+                    string.Format("'{0}','{1}','{2}','{3}',{4},'{5}','{6}','{7}',", Esc(drZlec["id"]), Esc(drZlec["matnr"]), Esc(tbKod.Text), Esc(tbNazwa.Text), 0, Esc(sn.Substring(1)), Esc(Logowanie.user), Esc(DateTime.Today.ToShortDateString())) + "'N',0) RETURNING id");
+                foreach (DataGridViewRow dr in dgKK.Rows)
+                    if (db.SQLCmd("INSERT INTO kk_podzespoly (id_kk_wyr,kod,nazwa,sn,wersja,lp,id_kpl_pod,id_pracownika,id_st, timestamp) " + 
+                    string.Format("VALUES({0},'{1}','{2}','{3}','{4}',", kkid, Esc(dr.Cells["kod"].Value), Esc(dr.Cells["nazwa"].Value), Esc(dr.Cells["sn"].Value), Esc(dr.Cells["wersja"].Value)) + 
+                    string.Format("'{0}','{1}','{2}','{3}','{4}')", Esc(dr.Cells["lp"].Value), Esc(dr.Cells["id"].Value), Esc(Logowanie.user), Esc(dr.Cells["id_st"].Value), Esc(DateTime.Now.ToString()))) < 0)
+                        throw new Exception(Database.errMsg);
+                db.EndTransaction();
+            }
+            catch (Exception ex)
+            {
+                db.Rollback();
+                MessageBox.Show("Nie zapisano kompletu w bazie!\n\n" + ex.Message);
+            }
         }
 
         private void DopiszPozycje()

@@ -17,9 +17,11 @@ INSERT INTO podzespoly (id, kod, nazwa, bl_dup) VALUES (1, 100001, 'Moduł fiska
   (6, 200001, 'Płyta', 1), (7, 200002, 'Zasilacz', 1);
 INSERT INTO stanowiska (id, wydzial) VALUES (1, 'Montaż');
 INSERT INTO kpl_podzespoly (id, id_kpl_wyr, id_podz, lp, maska, wersja, id_st, druk_kk) VALUES
-  (1, 1, 6, 1, 'PL______', 'A', 1, 0), (2, 1, 7, 2, 'ZS__:__', 'B', 1, 0), (3, 2, 5, 1, 'PLYTA_______', 'A', 1, 0);
+  (1, 1, 6, 1, 'PL______', 'A', 1, 0), (2, 1, 7, 2, 'ZS__:__', 'B', 1, 0), (3, 2, 5, 1, 'PLYTA_______', 'A', 1, 0),
+  (4, 3, 6, 1, 'PL______', 'A', NULL, 0);
 SELECT setval('kpl_podzespoly_id_seq', 100);
-INSERT INTO zlecenia (id, nr_zlecenia, matnr, kod_wyr, nazwa_wyr, id_kpl) VALUES (1, 'ZL/123456/2026', 'GAL000000001', 77001, 'Komplet Galnovan', 1);
+INSERT INTO zlecenia (id, nr_zlecenia, matnr, kod_wyr, nazwa_wyr, id_kpl) VALUES (1, 'ZL/123456/2026', 'GAL000000001', 77001, 'Komplet Galnovan', 1),
+  (2, 'ZL/654321/2026', 'GAL000000002', 77002, 'Komplet bez stanowiska', 3);
 SELECT setval('zlecenia_id_seq', 100);
 INSERT INTO kk_podzespoly (id_kk_wyr, kod, nazwa, sn, wersja, lp, id_kpl_pod) VALUES
   (1, 100001, 'Moduł fiskalny', 'ABC12345678', '1', 1, NULL), (1, 100143, 'MAC', '00:11:22:33:44:55', '1', 2, NULL),
