@@ -127,6 +127,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Duplikat_numeru_wpisanego_bez_Enter_zapisany_dla_niego()
+        {
+            Wspolne.Pole<ComboBox>(okno, "cbDrukarki").SelectedIndex = Wspolne.Pole<ComboBox>(okno, "cbDrukarki").Items.IndexOf("PDF");
+            Wczytaj("ABCDEF543220");
+            Wspolne.Pole<TextBox>(okno, "tbSN").Text = "ABCDEF543211";
+            long przed = (long)Wspolne.Wartosc("produkcja", "SELECT count(*) FROM kk_duplikaty WHERE id_kk_wyroby=4 AND id_pracownika='777'");
+
+            Kliknij("btDuplikat_Click");
+
+            Assert.Equal(przed + 1, Wspolne.Wartosc("produkcja", "SELECT count(*) FROM kk_duplikaty WHERE id_kk_wyroby=4 AND id_pracownika='777'"));
+        }
+
+        [Fact]
         public void Drukarka_i_marginesy_zapamietane_w_drukarka_txt()
         {
             Wspolne.Pole<ComboBox>(okno, "cbDrukarki").SelectedIndex = 0;

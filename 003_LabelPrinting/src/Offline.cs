@@ -43,10 +43,12 @@ namespace LabelPrinting
 
         private void btDuplikat_Click(object sender, EventArgs e)
         {
-            if (Drukuj(true))
+            // A serial typed without Enter is loaded first, as Enter loads it, so dt holds the
+            // product that is printed.
+            Filuj();
+            if (Drukuj(true) && dt.Rows.Count > 0)
             {
-                // The duplicate is logged only after the print succeeded, and it relies on dt
-                // still holding the printed product.
+                // The duplicate is logged only after the print succeeded.
                 db.SQLCmd("INSERT INTO kk_duplikaty (id_kk_wyroby, data, id_pracownika,timestamp) VALUES(" +
                     $"{dt.Rows[0]["id_nag"]}, '{DateTime.Today.ToShortDateString()}', '{Escape(Logowanie.user)}', now())");
 
@@ -241,12 +243,14 @@ namespace LabelPrinting
                 "LEFT JOIN zlecenia ON kk_wyroby.id_zlec=zlecenia.id " +
                 $"WHERE kk_wyroby.sn='{Escape(tbSN.Text)}' " +
                 "ORDER BY kk_podzespoly.lp");
+            // A serial with no rows clears the name and the order of the product shown before.
             try
             {
                 tbNazwa.Text = dt.Rows[0]["nazwa_wyr"].ToString();
             }
             catch
             {
+                tbNazwa.Text = "";
             }
             try
             {
@@ -254,6 +258,7 @@ namespace LabelPrinting
             }
             catch
             {
+                tbNrZlecenia.Text = "";
             }
             dg.DataSource = dt;
             if (dt.Rows.Count > 0)
