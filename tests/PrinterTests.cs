@@ -101,8 +101,37 @@ namespace Tests
             finally
             {
                 Program.CzytajArgumenty(new string[0]);
-                Printer.K2PayEnabled = false;
             }
+        }
+
+        [Fact]
+        public void Po_kasie_K2Pay_zwykla_kasa_ma_zwykla_TZ()
+        {
+            Assert.StartsWith("^Q43,2", Wspolne.Tekst(Drukuj(Printer.PrintKind.TZ, "ABCDEF413951")));
+
+            Assert.Equal(new metki().DajKomendeDoDrukarki(Printer.PrintKind.TZ, Dane()), Drukuj(Printer.PrintKind.TZ, SN));
+        }
+
+        [Fact]
+        public void Tryb_testowy_nieznany_numer_konczy_komunikatem()
+        {
+            Program.CzytajArgumenty(new[] { "test" });
+            try
+            {
+                Assert.Equal(new[] { "Nie ma takiego numeru seryjnego" },
+                    Wspolne.Komunikaty(() => new Printer().DrukujMetke(Printer.PrintKind.TZ, "ABCDEF999991", true, 1, 0)));
+            }
+            finally
+            {
+                Program.CzytajArgumenty(new string[0]);
+            }
+        }
+
+        [Fact]
+        public void WeryfikujSnDoTag_porownuje_numer_tagu()
+        {
+            Assert.True(new Printer().WeryfikujSnDoTag("TELNELIX0001", SN));
+            Assert.False(new Printer().WeryfikujSnDoTag("TELNELIX9999", SN));
         }
 
         [Theory]

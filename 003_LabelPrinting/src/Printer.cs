@@ -196,9 +196,9 @@ if (!string.IsNullOrEmpty(modulFiskalnyzNjpg))
             catch
             {
                 
-                // Outside test mode, any failure in the lookups above, including a serial or tag
-                // with no row, ends the print here.
-                if (!Program.test)
+                // Outside test mode, any failure in the lookups above ends the print here. A serial
+                // or tag with no row ends it in test mode too: there is nothing to print.
+                if (!Program.test || dt == null)
                 {
                     kk.CloseConnectionDB();
                     MessageBox.Show("Nie ma takiego numeru seryjnego");
@@ -324,14 +324,14 @@ if (!string.IsNullOrEmpty(modulFiskalnyzNjpg))
                 imsi=imsi,
                 pozostale = pozostale
             };
-            if (dane.pozostale == null)
+            if (dane.pozostale.decyzja == null || dane.pozostale.napieciePrad == null)
             {
                 if (co != PrintKind.OP)
                 {
                     if (!Program.test)
                         MessageBox.Show("Brak decyzji lub napięcia/prądu dla tego urządzenia\n\nProgram wydrukuje metkę - DEMO");
                     
-                    dane.pozostale = new DanePozostale() { decyzja = "PT/DEMO", napieciePrad = "12V, 1A" };
+                    dane.pozostale = new DanePozostale() { kodWyrobu = pozostale.kodWyrobu, decyzja = "PT/DEMO", napieciePrad = "12V, 1A" };
                 }
                 
             }
@@ -446,14 +446,10 @@ if(string.IsNullOrEmpty(modulFiskalnyzNjpg))
                     if (co == PrintKind.TZ)//znacznik na wszelki wypadek
                         if (ean.StartsWith("TELNELIX"))
                             kk.SQLCmd(String.Format("UPDATE kk_wyroby SET tz_timestamp=now(), tz_nazwisko='{0}' WHERE tag='{1}'",  SqlText(Convert.ToString(Logowanie.user)), SqlText(ean)));
-                // K2PayEnabled is static and is only ever set to true, so once set it stays on for
-                // every later label in this process.
-                if (dane.pozostale.kodWyrobu == 41395 ||
+                // K2PayEnabled is static, as metki reads it too, and is set anew for each label.
+                K2PayEnabled = dane.pozostale.kodWyrobu == 41395 ||
                     dane.pozostale.kodWyrobu == 41567 ||
-                  Program.k2pay)
-                {
-                    K2PayEnabled = true;
-                }
+                  Program.k2pay;
 
                 // The order of these remaps matters. Each remap changes co, so a later check sees
                 // the new kind. For example, the large Hungarian codes are no longer TZ when the
@@ -527,14 +523,16 @@ if(string.IsNullOrEmpty(modulFiskalnyzNjpg))
         {
             try
             {
-                SerialPort port = new SerialPort();
-                port.PortName = "COM" + com;
-                port.BaudRate = 9600;
-                port.Parity = Parity.None;
-                port.StopBits = StopBits.One;
-                port.Open();
-                port.Write(command, 0, command.Length);
-                port.Close();
+                using (SerialPort port = new SerialPort())
+                {
+                    port.PortName = "COM" + com;
+                    port.BaudRate = 9600;
+                    port.Parity = Parity.None;
+                    port.StopBits = StopBits.One;
+                    port.Open();
+                    port.Write(command, 0, command.Length);
+                    port.Close();
+                }
             }
             catch (Exception wyjatek)
             {
@@ -586,7 +584,7 @@ if(string.IsNullOrEmpty(modulFiskalnyzNjpg))
         {
             Database kk = new Database();
             kk.OpenDB(Database.GetConnectionStr("produkcja"));
-            string val = kk.GetValueSQL(String.Format("SELECT sn FROM kk_wyroby WHERE tag='{0}'", SqlText(tag))).ToString();
+            string val = kk.GetValueSQL(String.Format("SELECT sn FROM kk_wyroby WHERE tag='{0}'", SqlText(tag))) as string;
 
             kk.CloseConnectionDB();
 

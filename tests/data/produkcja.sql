@@ -1,7 +1,7 @@
 -- Przykładowe wiersze bazy produkcja.
 INSERT INTO panstwa (id, nazwa, prefiks, znak_rozdzielajacy, cyferki) VALUES (1, 'Polska', 3, '-', 8);
 INSERT INTO decyzje (id_grupy_dec, id_panstwa, nr, nr_zpt, data, prefiks) VALUES (1, 1, 'PT/123/2020', NULL, '2020-01-01', 'ABC');
-INSERT INTO kody_decyzje (kod_wyr, id_grupy_dec) VALUES (12345, 1), (54321, 1), (54322, 1), (41745, 1);
+INSERT INTO kody_decyzje (kod_wyr, id_grupy_dec) VALUES (12345, 1), (54321, 1), (54322, 1), (41745, 1), (41395, 1);
 -- 12345: kasa online (metka KK), 54321 i 54322: kasy z kartą papierową.
 INSERT INTO kk_wyroby (id, sn, tag, test3, matnr, kod_wyr, nazwa_wyr, zatw_nazwa) VALUES
   (1, 'ABCDEF123451', 'TELNELIX0001', 0, 'K1IDX0000001', 12345, 'Kasa Testowa ONLINE', 'TELNELIX K10 ONLINE'),
@@ -10,7 +10,8 @@ INSERT INTO kk_wyroby (id, sn, tag, test3, matnr, kod_wyr, nazwa_wyr, zatw_nazwa
   (4, 'ABCDEF543211', NULL, 0, 'K1IDX0000002', 54321, 'Kasa Testowa', 'TELNELIX K5'),
   (5, 'ABCDEF543212', NULL, 0, 'K1IDX0000002', 54321, 'Kasa Testowa', 'TELNELIX K5'),
   (6, 'ABCDEF543220', NULL, 0, 'K1IDX0000003', 54322, 'Kasa Testowa Plus', 'TELNELIX K5 PLUS'),
-  (7, 'ABCDEF417451', NULL, 0, 'K1IDX0000004', 41745, 'Kasa Duza HU', 'TELNELIX K10 HU');
+  (7, 'ABCDEF417451', NULL, 0, 'K1IDX0000004', 41745, 'Kasa Duza HU', 'TELNELIX K10 HU'),
+  (8, 'ABCDEF413951', NULL, 0, 'K1IDX0000005', 41395, 'Kasa K2Pay', 'TELNELIX K2PAY');
 SELECT setval('kk_wyroby_id_seq', 100);
 INSERT INTO podzespoly (id, kod, nazwa, bl_dup) VALUES (1, 100001, 'Moduł fiskalny', 1), (2, 100143, 'MAC', 1),
   (3, 100004, 'Firmware', 0), (4, 100011, 'Certyfikat', 0), (5, 40001, 'Płyta główna', 1),
@@ -34,7 +35,9 @@ INSERT INTO kk_podzespoly (id_kk_wyr, kod, nazwa, sn, wersja, lp, id_kpl_pod) VA
   (5, 40001, 'Płyta główna', 'PLYTA00000X', 'A', 4, 3), (5, 40001, 'Płyta główna', 'PLYTA0000004', 'A', 5, 3),
   (6, 100001, 'Moduł fiskalny', 'ABC00000006', '1', 1, NULL),
   (7, 100001, 'Moduł fiskalny', 'ABC00000007', '1', 1, NULL), (7, 100143, 'MAC', '00:11:22:33:44:57', '1', 2, NULL),
-  (7, 100004, 'Firmware', '1.02', '1', 3, NULL), (7, 100011, 'Certyfikat', 'CERT7', '1', 4, NULL);
+  (7, 100004, 'Firmware', '1.02', '1', 3, NULL), (7, 100011, 'Certyfikat', 'CERT7', '1', 4, NULL),
+  (8, 100001, 'Moduł fiskalny', 'ABC00000008', '1', 1, NULL), (8, 100143, 'MAC', '00:11:22:33:44:58', '1', 2, NULL),
+  (8, 100004, 'Firmware', '1.02', '1', 3, NULL), (8, 100011, 'Certyfikat', 'CERT8', '1', 4, NULL);
 INSERT INTO konfig_aku (indeks, ladowarka, wystartowal, start_sn, nazwa) VALUES
   ('AKU0000000001', true, false, 100, 'Zestaw AKU z ładowarką'), ('AKU0000000002', false, false, 200, '');
 INSERT INTO palety (id, zamknieta) VALUES (1, 1), (2, 0);

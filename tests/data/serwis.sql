@@ -4,6 +4,7 @@ INSERT INTO wyroby (kod_wyr, index, nazwa, nazwa_fiskalna, napiecie, prad, waga)
   (54321, 'K1IDX0000002', 'Kasa Testowa', 'TELNELIX K5', '9', '2.0', 0.8),
   (54322, 'K1IDX0000003', 'Kasa Testowa Plus', 'TELNELIX K5 PLUS', '9', '2.0', 0.9),
   (41745, 'K1IDX0000004', 'Kasa Duza HU', 'TELNELIX K10 HU', '12', '1.0', 1.5),
+  (41395, 'K1IDX0000005', 'Kasa K2Pay', 'TELNELIX K2PAY', '12', '1.0', 1.0),
   (88001, 'AKU0000000001', 'Zestaw akumulatora', NULL, NULL, NULL, NULL),
   (88002, 'AKU0000000002', 'Akumulator', NULL, NULL, NULL, NULL),
   (88003, 'AKU0000000003', 'Akumulator bez konfiguracji', NULL, NULL, NULL, NULL);
