@@ -95,16 +95,9 @@ namespace uploader
                 }
 
                 tt.DownloadFile("ftp://ftp.updates.example/produkcja/lista", Application.StartupPath + "\\lista.$$$");
-                try
-                {
-                    File.Delete (Application.StartupPath + "\\lista");
-                    File.Move(Application.StartupPath + "\\lista.$$$", Application.StartupPath + "\\lista");
-                }
-                catch
-                {
-                    // A file that can't be replaced fails the whole update, as the catch below does.
-                    throw;
-                }
+                // A file that can't be replaced fails the whole update (the catch below).
+                File.Delete (Application.StartupPath + "\\lista");
+                File.Move(Application.StartupPath + "\\lista.$$$", Application.StartupPath + "\\lista");
 
                 string[] lis = File.ReadAllLines(Application.StartupPath + "\\lista");
                 foreach (string ss in lis) {
@@ -113,15 +106,8 @@ namespace uploader
                         continue;
                     }
                     tt.DownloadFile(string.Format("ftp://ftp.updates.example/produkcja/{0}", ss), Application.StartupPath + string.Format("\\{0}.$$$", ss));
-                    try
-                    {
-                        File.Delete(Application.StartupPath + string.Format("\\{0}", ss));
-                        File.Move(Application.StartupPath + string.Format("\\{0}.$$$", ss), Application.StartupPath + string.Format("\\{0}", ss));
-                    }
-                    catch
-                    {
-                        throw;
-                    }
+                    File.Delete(Application.StartupPath + string.Format("\\{0}", ss));
+                    File.Move(Application.StartupPath + string.Format("\\{0}.$$$", ss), Application.StartupPath + string.Format("\\{0}", ss));
                 }
         
         
